@@ -323,7 +323,10 @@ class ClsWord
     public static bool Kurulu()
     {
         // Only the ProgID registration is checked; Word is not started.
-        Type Tip = Type.GetTypeFromProgID("Word.Application");
+        Type Tip;
+        try { Tip = Type.GetTypeFromProgID("Word.Application"); }
+        // Mono has no COM: there the interop's Application type is looked for instead.
+        catch (NotImplementedException) { Tip = Type.GetType("Microsoft.Office.Interop.Word.Application, Microsoft.Office.Interop.Word"); }
         return Tip != null;
     }
 

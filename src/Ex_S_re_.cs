@@ -59,3 +59,9 @@ public class Ex_Süreç : ProgressBar
 
     }
 }
+
+public enum GModu
+{
+    Yüzde, // % yazar
+    Metin
+}

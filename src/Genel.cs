@@ -31,7 +31,7 @@ class Genel
     public static string UzakIpÖğren() {
         WebClient Istemci = new WebClient();
         try {
-            byte[] Ip = Istemci.DownloadData(Atc_Adres.UzakIp);
+            byte[] Ip = Istemci.DownloadData(Web_Adres.UzakIp);
             if (Ip != null) return ByteMetneÇevir(Ip);
         } catch { }
         return "";

@@ -83,7 +83,7 @@ class Kurma
         Deger.ExeDosya = Deger.Klasör + Deger.Uygulama + ".Exe";
         Deger.AyarDosya = Deger.Klasör + Deger.Uygulama + ".Ini";
         Deger.YerelDosya = Deger.Klasör + @"Indirilen\"+"Paket.zip";
-        Deger.UzakDosya = Atc_Adres.UrlKök + Deger.Uygulama + "/" + Deger.Uygulama + ".zip";
+        Deger.UzakDosya = Web_Adres.UrlKök + Deger.Uygulama + "/" + Deger.Uygulama + ".zip";
 
         return Deger;
     }

@@ -7,7 +7,7 @@ class Web_Adres
         Şirket = "Ornek Yazılım Danışmanlık ve Ticaret A.Ş.",
         Şirket_k = "Ornek Yazılım A.Ş.",
         ŞirketRating = "https://www.google.com.tr/search?q=site:ornekyazilim.example",
-        Url = "https://ornekyazilim.example/",
+        Url = System.Environment.GetEnvironmentVariable("ORNEK_URL") ?? "https://ornekyazilim.example/",
         UrlKök = Url + "assets/program/",
         GeriBildirimMailAdres = "soft@ornekyazilim.example",
         VeriGöndermeMailAdres = "soft@ornekyazilim.example",

@@ -1,0 +1,140 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[Collection("Kur")]
+public class FrmKurTests
+{
+    // Starts the program as its Main does, on a thread of its own, and works on the window it opens
+    // once that window is idle; the window is closed after, if the work left it open.
+    static void Pencerede(Action<FrmKur> İşlem)
+    {
+        Exception Hata = null;
+        Thread İş = new Thread(() =>
+        {
+            Application.ThreadException += (s, e) => Hata = Hata ?? e.Exception;
+            EventHandler Boşta = null;
+            Boşta = (s, e) =>
+            {
+                Application.Idle -= Boşta;
+                FrmKur Form = Application.OpenForms.OfType<FrmKur>().Single();
+                try { İşlem(Form); }
+                catch (Exception Ex) { Hata = Hata ?? Ex; }
+                if (!Form.IsDisposed) Form.Close();
+            };
+            Application.Idle += Boşta;
+            typeof(FrmKur).Assembly.EntryPoint.Invoke(null, null);
+        });
+        İş.SetApartmentState(ApartmentState.STA);
+        İş.Start();
+        İş.Join();
+        if (Hata != null) throw new Exception(Hata.Message, Hata);
+    }
+
+    static T Denetim<T>(Form Form, string Ad) where T : Control
+    {
+        return (T)Form.Controls.Find(Ad, true).Single();
+    }
+
+    // The stand-in of the maker's site serves Klasör on the tests' address while İşlem runs.
+    static void SunucuIle(string Klasör, Action İşlem)
+    {
+        string Sunucu = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebSunucu.exe");
+        Process Süreç = Process.Start(new ProcessStartInfo("mono", "\"" + Sunucu + "\" \"" + Klasör + "\" " + Ortam.Adres) { UseShellExecute = false });
+        try
+        {
+            Assert.True(SpinWait.SpinUntil(() => Web_Adres.UzakIpÖğren() != "", 20000), "Sunucu açılmadı");
+            İşlem();
+        }
+        finally
+        {
+            Süreç.Kill();
+            Süreç.WaitForExit();
+        }
+    }
+
+    static void SistemTestiGeçti(FrmKur Form, bool Internet)
+    {
+        Assert.Equal(Color.DarkGreen, Denetim<Label>(Form, "Lbl_Test1").BackColor);
+        Assert.Equal(Color.DarkGreen, Denetim<Label>(Form, "Lbl_Test2").BackColor);
+        Assert.Equal(Internet ? Color.DarkGreen : Color.Crimson, Denetim<Label>(Form, "Lbl_Test3").BackColor);
+        Assert.Equal(Internet, Form.Btn_Kur.Enabled);
+        Assert.Equal(!Internet, Denetim<Button>(Form, "Btn_Test").Visible);
+    }
+
+    [Fact]
+    public void PencereProgramiSeçiliListelerSeçimiKaldirinca_KurGizlenirKapatKapatir()
+    {
+        Pencerede(Form =>
+        {
+            CheckedListBox Liste = Denetim<CheckedListBox>(Form, "CList");
+            Assert.Equal("Asgari Kurumlar Vergisi", Liste.Items.Cast<object>().Single().ToString());
+            Assert.True(Liste.GetItemChecked(0));
+            Assert.Equal(Kur.Properties.Resources.Setup.Size, Form.Icon.Size);
+            Assert.True(Form.Btn_Kur.Visible);
+
+            Liste.SetItemChecked(0, false);
+            Assert.False(Form.Btn_Kur.Visible);
+            Assert.False(Denetim<CheckBox>(Form, "Chk_Run").Visible);
+
+            Form.Btn_Kapat.PerformClick();
+            Assert.True(Form.IsDisposed);
+        });
+    }
+
+    [Fact]
+    public void SistemTesti_SunucuKapaliykenInternetKirmizi_TestiTekrarlaSunucuAçilincaYeşil()
+    {
+        Pencerede(Form =>
+        {
+            SistemTestiGeçti(Form, false);
+            SunucuIle(Ortam.Kök, () =>
+            {
+                Denetim<Button>(Form, "Btn_Test").PerformClick();
+                SistemTestiGeçti(Form, true);
+            });
+        });
+    }
+
+    [Fact]
+    public void Kur_PaketiIndirirAçarKopyalarKisayolYazarVeProgramiÇaliştirir()
+    {
+        string Site = Path.Combine(Ortam.Kök, "site");
+        string Paket = Path.Combine(Site, "assets", "program", "MiCorTa");
+        string Yukle = Path.Combine(Ortam.Kök, "Yukle.exe");
+        string İz = Path.Combine(Ortam.Kök, "çalişti");
+        Directory.CreateDirectory(Paket);
+        // The package's program only leaves a mark that it ran.
+        CompilerResults Derleme = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
+            new CompilerParameters { GenerateExecutable = true, OutputAssembly = Yukle },
+            "class Yukle { static void Main() { System.IO.File.WriteAllText(@\"" + İz + "\", \"\"); } }");
+        Assert.Empty(Derleme.Errors);
+        Zip.Zipla(Path.Combine(Paket, "Yukle.zip"), Yukle);
+
+        string Klasör = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Ornek", "MiCorTa");
+        string StartMenü = "/Asgari Kurumlar Vergisi.lnk"; // Mono has no Start-menu folder
+        try
+        {
+            SunucuIle(Site, () => Pencerede(Form =>
+            {
+                SistemTestiGeçti(Form, true);
+                Form.Btn_Kur.PerformClick();
+            }));
+
+            Assert.Equal(File.ReadAllBytes(Yukle), File.ReadAllBytes(Path.Combine(Klasör, "MiCorTa.Exe")));
+            Assert.False(Directory.Exists(Path.Combine(Klasör, "Indirilen")));
+            Assert.Contains(@"Ornek\MiCorTa\MiCorTa.Exe", File.ReadAllText(Path.Combine(Ortam.Masaüstü, "Asgari Kurumlar Vergisi.lnk")));
+            Assert.True(SpinWait.SpinUntil(() => File.Exists(İz), 20000), "Kurulan program çalışmadı");
+        }
+        finally
+        {
+            File.Delete(StartMenü);
+        }
+    }
+}
