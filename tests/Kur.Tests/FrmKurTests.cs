@@ -42,6 +42,13 @@ public class FrmKurTests
         return (T)Form.Controls.Find(Ad, true).Single();
     }
 
+    static byte[] Baytlar(Icon Simge)
+    {
+        MemoryStream Akiş = new MemoryStream();
+        Simge.Save(Akiş);
+        return Akiş.ToArray();
+    }
+
     // The stand-in of the maker's site serves Klasör on the tests' address while İşlem runs.
     static void SunucuIle(string Klasör, Action İşlem)
     {
@@ -76,7 +83,7 @@ public class FrmKurTests
             CheckedListBox Liste = Denetim<CheckedListBox>(Form, "CList");
             Assert.Equal("Asgari Kurumlar Vergisi", Liste.Items.Cast<object>().Single().ToString());
             Assert.True(Liste.GetItemChecked(0));
-            Assert.Equal(Kur.Properties.Resources.Setup.Size, Form.Icon.Size);
+            Assert.Equal(Baytlar(Kur.Properties.Resources.Setup), Baytlar(Form.Icon));
             Assert.True(Form.Btn_Kur.Visible);
 
             Liste.SetItemChecked(0, false);
