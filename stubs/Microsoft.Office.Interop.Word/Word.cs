@@ -35,7 +35,7 @@ namespace Microsoft.Office.Interop.Word
     {
         internal string Pano = ""; // the stand-in's own clipboard
 
-        public _Application() { Selection = new Selection(this); }
+        internal _Application() { Selection = new Selection(this); }
 
         public Application Application => (Application)this;
         public bool Visible { get; set; }
@@ -309,9 +309,9 @@ namespace Microsoft.Office.Interop.Word
         // selects the new text; wdReplaceAll replaces every match. The answer is whether one was found.
         public bool Execute(WdReplace Replace)
         {
+            if (Text == "") return false;
             Hikaye H = Seçim.H;
             StringComparison Karşilaştirma = MatchCase ? StringComparison.Ordinal : StringComparison.CurrentCultureIgnoreCase;
-            if (Text == "") return false;
             int Yer = H.Metin.IndexOf(Text, Replace == WdReplace.wdReplaceAll ? 0 : H.Baş, Karşilaştirma);
             if (Yer < 0 && Wrap == WdFindWrap.wdFindContinue) Yer = H.Metin.IndexOf(Text, Karşilaştirma);
             if (Yer < 0) return false;
