@@ -60,7 +60,7 @@ namespace Microsoft.Office.Interop.Word
         public Document Add(string Şablon = "")
         {
             Document Belge = new Document();
-            if (Şablon != "") Belge.Hikayeler[0].Metin = File.ReadAllText(Şablon);
+            if (Şablon != "") Belge.Ana.Metin = File.ReadAllText(Şablon);
             Açik.Add(Belge);
             return Belge;
         }
@@ -84,8 +84,8 @@ namespace Microsoft.Office.Interop.Word
         public Window ActiveWindow { get; }
         public Tables Tables { get; } = new Tables();
         internal Hikaye Hikaye => Hikayeler[(int)ActiveWindow.ActivePane.View.SeekView];
-        string Metin => Hikayeler[(int)WdSeekView.wdSeekCurrentPageHeader].Metin + Hikayeler[(int)WdSeekView.wdSeekMainDocument].Metin
-                      + Hikayeler[(int)WdSeekView.wdSeekCurrentPageFooter].Metin;
+        internal Hikaye Ana => Hikayeler[(int)WdSeekView.wdSeekMainDocument];
+        string Metin => Hikayeler[(int)WdSeekView.wdSeekCurrentPageHeader].Metin + Ana.Metin + Hikayeler[(int)WdSeekView.wdSeekCurrentPageFooter].Metin;
 
         public void SaveAs2(string Dosya) { File.WriteAllText(Dosya, Metin); }
 
@@ -118,7 +118,7 @@ namespace Microsoft.Office.Interop.Word
         internal Pane(Document Belge) { this.Belge = Belge; }
 
         public View View { get; } = new View();
-        public Pages Pages => new Pages { Count = Belge.Hikayeler[(int)WdSeekView.wdSeekMainDocument].Metin.Count(c => c == '\f') + 1 };
+        public Pages Pages => new Pages { Count = Belge.Ana.Metin.Count(c => c == '\f') + 1 };
     }
 
     public class View
@@ -208,7 +208,7 @@ namespace Microsoft.Office.Interop.Word
 
         public void PasteAndFormat(WdRecoveryType Tür) { TypeText(Uygulama.Pano); }
 
-        internal string Seçili => H.Metin.Substring(H.Baş, H.Son - H.Baş);
+        string Seçili => H.Metin.Substring(H.Baş, H.Son - H.Baş);
 
         void Git(int Yer, WdMovementType Tür)
         {
