@@ -315,10 +315,14 @@ namespace Microsoft.Office.Interop.Word
             int Yer = H.Metin.IndexOf(Text, Replace == WdReplace.wdReplaceAll ? 0 : H.Baş, Karşilaştirma);
             if (Yer < 0 && Wrap == WdFindWrap.wdFindContinue) Yer = H.Metin.IndexOf(Text, Karşilaştirma);
             if (Yer < 0) return false;
-            for (int Bulunan = Yer; Bulunan > -1; Bulunan = Replace == WdReplace.wdReplaceAll ? H.Metin.IndexOf(Text, Bulunan + Replacement.Text.Length, Karşilaştirma) : -1)
+            int Bulunan = Yer;
+            do
+            {
                 H.Metin = H.Metin.Remove(Bulunan, Text.Length).Insert(Bulunan, Replacement.Text);
-            H.Baş = Math.Min(Yer, H.Metin.Length);
-            H.Son = Math.Min(Yer + Replacement.Text.Length, H.Metin.Length);
+                Bulunan = H.Metin.IndexOf(Text, Bulunan + Replacement.Text.Length, Karşilaştirma);
+            } while (Replace == WdReplace.wdReplaceAll && Bulunan > -1);
+            H.Baş = Yer;
+            H.Son = Yer + Replacement.Text.Length;
             return true;
         }
     }
