@@ -84,7 +84,7 @@ class ClsWord
         {
             case "Ortala": Hiza = Word.WdParagraphAlignment.wdAlignParagraphCenter; break;
             case "Sağa Yasla": Hiza = Word.WdParagraphAlignment.wdAlignParagraphRight; break;
-            case "Sola Yasla": Hiza = Word.WdParagraphAlignment.wdAlignParagraphJustify; break;
+            case "Sola Yasla": Hiza = Word.WdParagraphAlignment.wdAlignParagraphLeft; break;
         }
         // Any other Nereye, including empty, leaves the current alignment unchanged.
         if (Hiza.HasValue) Seçim.ParagraphFormat.Alignment = Hiza.Value;

@@ -24,14 +24,14 @@ public class Ex_Süreç : ProgressBar
 
         string text;
 
-        if (Value > 0)
+        if (Value > Minimum)
         {
-            // The width is proportional: Value 30, Maximum 100 and inner width 198 give 59 px.
-            // Because Value > 0, Maximum cannot be zero here.
+            // The width is proportional: Value 30, Minimum 0, Maximum 100 and inner width 198 give 59 px.
+            // Because Value > Minimum, Maximum cannot equal Minimum here.
             Rectangle clip = new Rectangle(
                 rec.X,
                 rec.Y,
-                (int)Math.Round(((float)Value / Maximum) * rec.Width),
+                (int)Math.Round(((float)(Value - Minimum) / (Maximum - Minimum)) * rec.Width),
                 rec.Height);
 
             ProgressBarRenderer.DrawHorizontalChunks(g, clip);
@@ -39,12 +39,12 @@ public class Ex_Süreç : ProgressBar
 
         // % mi yazıcak-oranlama mı?
         if ((int)GösterimModu == 0) // % yazacak
-            text = Math.Round(((decimal)Value / (decimal)Maximum) * 100, 2).ToString() + "%";
+            text = (Maximum == Minimum ? 0 : Math.Round(((decimal)(Value - Minimum) / (Maximum - Minimum)) * 100, 2)).ToString() + "%";
         else
             text = Metin;
 
         // In mode 0 the text is the percentage to two decimals, e.g. Value 1 of 3 gives 33.33%
-        // using the current culture's separator.
+        // using the current culture's separator; an empty range (Maximum equal to Minimum) gives 0%.
         using (Font font = new Font(FontFamily.GenericSerif, 10))
         {
             SizeF stringSize = g.MeasureString(text, font);

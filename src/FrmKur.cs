@@ -26,6 +26,7 @@ public class FrmKur : System.Windows.Forms.Form
     private CheckBox Chk_Run;
     internal Label label1;
     private bool SistemGereksinimleri = true;
+    private Exception KurulumHatasi;
     private struct PListe_
     {
         public string Ad;
@@ -186,7 +187,9 @@ public class FrmKur : System.Windows.Forms.Form
             }
         }
         this.Hide();
-        if (Chk_Run.Checked)
+        if (KurulumHatasi != null)
+            Genel.Uyar(KurulumHatasi.Message, "Hata", "");
+        else if (Chk_Run.Checked)
         {
             if (!Genel.DosyaVar(Kurulan.ExeDosya))
                 Genel.Uyar("Seçilen programlar kuruldu, daha sonra çalıştırmak için masaüstünde oluşturulan kısayolları kullanabilirsiniz"
@@ -227,7 +230,13 @@ public class FrmKur : System.Windows.Forms.Form
 
     private void Yükleme_Bitti(object sender, AsyncCompletedEventArgs e)
     {
-        KurulumuTamamla();
+        ((WebClient)sender).Dispose();
+        try
+        {
+            if (e.Error != null) throw e.Error;
+            KurulumuTamamla();
+        }
+        catch (Exception ex) { KurulumHatasi = ex; }
         Süreç.Visible = false;
     }
 

@@ -29,7 +29,7 @@ class Genel
 
     // Uzak Ip adresini öğren
     public static string UzakIpÖğren() {
-        WebClient Istemci = new WebClient();
+        using (WebClient Istemci = new WebClient())
         try {
             byte[] Ip = Istemci.DownloadData(Web_Adres.UzakIp);
             if (Ip != null) return ByteMetneÇevir(Ip);
@@ -109,7 +109,10 @@ class Genel
         bool Var = false;
         Process[] Calisan = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(Dosya));
         foreach (Process Kayit in Calisan) {
-            if (Kayit.MainModule.FileName == Dosya) {
+            string Modül = null;
+            // A process that this user may not inspect is not the one looked for.
+            try { Modül = Kayit.MainModule.FileName; } catch (Exception) { }
+            if (Modül == Dosya) {
                 Var = true;
                 Kayit.Kill();
                 Kayit.WaitForExit();

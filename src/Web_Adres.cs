@@ -18,7 +18,7 @@ class Web_Adres
 
     public static string UzakIpÖğren()
     {
-        var Goster = new WebClient();
+        using (var Goster = new WebClient())
         try
         {
             byte[] gelenVeri = Goster.DownloadData(UzakIp);

@@ -49,7 +49,7 @@ class Zip
             // Without Kaynak, the entry looked for has Hedef's file name.
             if (String.IsNullOrEmpty(Kaynak)) Kaynak = Hedef;
 
-            string Dir = Path.GetDirectoryName(ZipDosya);
+            string Dir = Path.GetDirectoryName(Hedef);
 
             using (ZipArchive Ar = ZipFile.OpenRead(ZipDosya))
             {
@@ -58,8 +58,6 @@ class Zip
                 // and no match extracts nothing.
                 if (Ar.Entries.Count == 1) // Tek dosya ziplenmis demektir
                 {
-                    // Output goes into the zip's own folder under Hedef's file name; Hedef's
-                    // folder is not used.
                     Ar.Entries[0].ExtractToFile(Path.Combine(Dir, Path.GetFileName(Hedef)));
                 }
                 else

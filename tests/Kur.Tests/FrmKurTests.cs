@@ -1,9 +1,12 @@
 using System;
 using System.CodeDom.Compiler;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -11,14 +14,27 @@ using Xunit;
 [Collection("Kur")]
 public class FrmKurTests
 {
-    // Starts the program as its Main does, on a thread of its own, and works on the window it opens
-    // once that window is idle; the window is closed after, if the work left it open.
+    // Mono's WindowsFormsSynchronizationContext posts to a control made on the first thread that used
+    // it, so a download's completion reaches a window only on that thread: every window opens on this one.
+    static readonly BlockingCollection<Action> Pencereler = new BlockingCollection<Action>();
+
+    static FrmKurTests()
+    {
+        Thread İş = new Thread(() => { foreach (Action Aç in Pencereler.GetConsumingEnumerable()) Aç(); }) { IsBackground = true };
+        İş.SetApartmentState(ApartmentState.STA);
+        İş.Start();
+    }
+
+    // Starts the program as its Main does and works on the window it opens once that window is idle;
+    // the window is closed after, if the work left it open.
     static void Pencerede(Action<FrmKur> İşlem)
     {
         Exception Hata = null;
-        Thread İş = new Thread(() =>
+        ManualResetEvent Bitti = new ManualResetEvent(false);
+        Pencereler.Add(() =>
         {
-            Application.ThreadException += (s, e) => Hata = Hata ?? e.Exception;
+            ThreadExceptionEventHandler Yakala = (s, e) => Hata = Hata ?? e.Exception;
+            Application.ThreadException += Yakala;
             EventHandler Boşta = null;
             Boşta = (s, e) =>
             {
@@ -29,11 +45,12 @@ public class FrmKurTests
                 if (!Form.IsDisposed) Form.Close();
             };
             Application.Idle += Boşta;
-            typeof(FrmKur).Assembly.EntryPoint.Invoke(null, null);
+            try { typeof(FrmKur).Assembly.EntryPoint.Invoke(null, null); }
+            catch (Exception Ex) { Hata = Hata ?? Ex; }
+            Application.ThreadException -= Yakala;
+            Bitti.Set();
         });
-        İş.SetApartmentState(ApartmentState.STA);
-        İş.Start();
-        İş.Join();
+        Bitti.WaitOne();
         if (Hata != null) throw new Exception(Hata.Message, Hata);
     }
 
@@ -143,5 +160,31 @@ public class FrmKurTests
         {
             File.Delete(StartMenü);
         }
+    }
+
+    [Fact]
+    public void Kur_PaketIndirilemezse_BeklemeBiterHataGösterilir()
+    {
+        List<string> Mesajlar = new List<string>();
+        SunucuIle(Ortam.Kök, () => Pencerede(Form =>
+        {
+            DateTime Son = DateTime.Now.AddSeconds(20);
+            System.Windows.Forms.Timer Saat = new System.Windows.Forms.Timer { Interval = 100 };
+            Saat.Tick += (s, e) =>
+            {
+                // Message boxes are read (Mono keeps their text in msgbox_text) and closed.
+                foreach (Form Kutu in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
+                {
+                    Mesajlar.Add((string)Kutu.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Kutu));
+                    Kutu.Close();
+                }
+                // A wait that doesn't end is cut short here, so the test fails rather than hangs.
+                if (DateTime.Now > Son) Denetim<Ex_Süreç>(Form, "Süreç").Visible = false;
+            };
+            Saat.Start();
+            Form.Btn_Kur.PerformClick();
+            Saat.Dispose();
+        }));
+        Assert.Contains("404", Mesajlar.Single());
     }
 }

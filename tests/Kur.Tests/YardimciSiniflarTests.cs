@@ -64,12 +64,14 @@ public class ZipTests
     }
 
     [Fact]
-    public void ZipiAç_TekGirdiHedefAdiylaÇikar_ÇokGirdidenKaynakSeçilir()
+    public void ZipiAç_TekGirdiHedefAdiylaHedefKlasörüneÇikar_ÇokGirdidenKaynakSeçilir()
     {
         string Tek = Path.Combine(Klasör, "tek.zip"), Çok = Path.Combine(Klasör, "çok.zip");
         Zip.Zipla(Tek, Path.Combine(Kaynak, "a.txt"));
         Zip.ZipiAç(Tek, Path.Combine(Klasör, "yeni.txt"));
         Assert.Equal("A", File.ReadAllText(Path.Combine(Klasör, "yeni.txt")));
+        Zip.ZipiAç(Tek, Path.Combine(Kaynak, "c.txt"));
+        Assert.Equal("A", File.ReadAllText(Path.Combine(Kaynak, "c.txt")));
 
         Zip.KlasördekiDosyalariZipla(Kaynak, Çok);
         Zip.ZipiAç(Çok, Path.Combine(Klasör, "seçilen.txt"), "b.txt");
@@ -151,7 +153,7 @@ public class ExSüreçTests
     }
 
     [Fact]
-    public void DolanParçaDeğerinOraninaKadarUzanir_MetinKipindeÇizilir()
+    public void DolanParçaDeğerinOraninaKadarUzanir_MetinKipindeVeBoşAralikYüzdeKipindeÇizilir()
     {
         Application.EnableVisualStyles();
         using (Ex_Süreç Süreç = new Ex_Süreç { Size = new Size(200, 20), Maximum = 100, GösterimModu = GModu.Metin, Metin = "" })
@@ -163,6 +165,9 @@ public class ExSüreçTests
             Assert.InRange(Son, 55, 63);
             Süreç.Metin = "Uygulama indiriliyor...";
             Çiz(Süreç, 50).Dispose();
+            Süreç.GösterimModu = GModu.Yüzde;
+            Süreç.Maximum = 0;
+            Çiz(Süreç, 0).Dispose();
         }
     }
 }
