@@ -98,12 +98,12 @@ public class FrmKur : System.Windows.Forms.Form
             Chk_Run.Checked = false;
     }
 
-    private void Btn_Reddet_Click(object sender, EventArgs e)
+    private void Btn_Kapat_Click(object sender, EventArgs e)
     {
         this.Close();
     }
 
-    private void Lbl_Test4_BackColorChanged(object sender, EventArgs e)
+    private void Lbl_Test_BackColorChanged(object sender, EventArgs e)
     {
         Label Gonderen;
         Gonderen = sender as Label;
@@ -410,7 +410,7 @@ public class FrmKur : System.Windows.Forms.Form
         this.Btn_Kapat.Text = "Kapat";
         this.Btn_Kapat.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
         this.Btn_Kapat.UseVisualStyleBackColor = false;
-        this.Btn_Kapat.Click += new System.EventHandler(this.Btn_Reddet_Click);
+        this.Btn_Kapat.Click += new System.EventHandler(this.Btn_Kapat_Click);
         // 
         // Btn_Kur
         // 
@@ -485,7 +485,7 @@ public class FrmKur : System.Windows.Forms.Form
         this.Lbl_Test3.Size = new System.Drawing.Size(14, 13);
         this.Lbl_Test3.TabIndex = 236;
         this.Lbl_Test3.Text = "X";
-        this.Lbl_Test3.BackColorChanged += new System.EventHandler(this.Lbl_Test4_BackColorChanged);
+        this.Lbl_Test3.BackColorChanged += new System.EventHandler(this.Lbl_Test_BackColorChanged);
         // 
         // Lbl_Test2l
         // 
@@ -511,7 +511,7 @@ public class FrmKur : System.Windows.Forms.Form
         this.Lbl_Test2.Size = new System.Drawing.Size(14, 13);
         this.Lbl_Test2.TabIndex = 234;
         this.Lbl_Test2.Text = "X";
-        this.Lbl_Test2.BackColorChanged += new System.EventHandler(this.Lbl_Test4_BackColorChanged);
+        this.Lbl_Test2.BackColorChanged += new System.EventHandler(this.Lbl_Test_BackColorChanged);
         // 
         // Lbl_Test1l
         // 
@@ -537,7 +537,7 @@ public class FrmKur : System.Windows.Forms.Form
         this.Lbl_Test1.Size = new System.Drawing.Size(13, 13);
         this.Lbl_Test1.TabIndex = 232;
         this.Lbl_Test1.Text = "?";
-        this.Lbl_Test1.BackColorChanged += new System.EventHandler(this.Lbl_Test4_BackColorChanged);
+        this.Lbl_Test1.BackColorChanged += new System.EventHandler(this.Lbl_Test_BackColorChanged);
         // 
         // label1
         // 

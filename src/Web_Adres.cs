@@ -18,10 +18,10 @@ class Web_Adres
 
     public static string UzakIpÖğren()
     {
-        using (var Goster = new WebClient())
+        using (var Istemci = new WebClient())
         try
         {
-            byte[] gelenVeri = Goster.DownloadData(UzakIp);
+            byte[] gelenVeri = Istemci.DownloadData(UzakIp);
             if (gelenVeri != null)
                 return ByteMetneÇevir(gelenVeri);
         }
