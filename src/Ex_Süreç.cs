@@ -38,12 +38,12 @@ public class Ex_Süreç : ProgressBar
         }
 
         // % mi yazıcak-oranlama mı?
-        if ((int)GösterimModu == 0) // % yazacak
+        if (GösterimModu == GModu.Yüzde) // % yazacak
             text = (Maximum == Minimum ? 0 : Math.Round(((decimal)(Value - Minimum) / (Maximum - Minimum)) * 100, 2)).ToString() + "%";
         else
             text = Metin;
 
-        // In mode 0 the text is the percentage to two decimals, e.g. Value 1 of 3 gives 33.33%
+        // In Yüzde mode the text is the percentage to two decimals, e.g. Value 1 of 3 gives 33.33%
         // using the current culture's separator; an empty range (Maximum equal to Minimum) gives 0%.
         using (Font font = new Font(FontFamily.GenericSerif, 10))
         {

@@ -71,8 +71,7 @@ public class FrmKur : System.Windows.Forms.Form
 
     private PListe_ DosyaBilgileri(string Ad)
     {
-        PListe_ nesne;
-        nesne = new PListe_();
+        PListe_ nesne = new PListe_();
         nesne.Ad = Ad;
         switch (Ad)
         {
@@ -105,8 +104,7 @@ public class FrmKur : System.Windows.Forms.Form
 
     private void Lbl_Test_BackColorChanged(object sender, EventArgs e)
     {
-        Label Gonderen;
-        Gonderen = sender as Label;
+        Label Gonderen = sender as Label;
         string sTestEdiliyor = " test ediliyor...";
         string sTestBasarili = " başarılı.";
         string sTestBasarisiz = " başarısız!";
@@ -305,8 +303,8 @@ public class FrmKur : System.Windows.Forms.Form
 
     private void Yükleme_Süreci(object sender, DownloadProgressChangedEventArgs e)
     {
-        this.Süreç.Maximum = int.Parse(e.TotalBytesToReceive.ToString());
-        this.Süreç.Value = int.Parse(e.BytesReceived.ToString());
+        this.Süreç.Maximum = Convert.ToInt32(e.TotalBytesToReceive);
+        this.Süreç.Value = Convert.ToInt32(e.BytesReceived);
     }
     /// <summary> 
     /// Required designer variable.

@@ -20,9 +20,8 @@ class Genel
         if (string.IsNullOrEmpty(Adres)) return false;
         bool Terslikle = Adres.StartsWith(".") || Adres.StartsWith("@") || Adres.EndsWith(".") || Adres.EndsWith("@") || Adres.IndexOf(" ") > -1 || Adres.IndexOf("..") > -1;
         if (Terslikle) return false;
-        string[] Iki = new string[] { };
-        Iki = Adres.Split('@');
-        if (!(Iki.Length == 2)) return false;
+        string[] Iki = Adres.Split('@');
+        if (Iki.Length != 2) return false;
         if (Iki[0].IndexOf("@") > -1 || Iki[1].IndexOf("@") > -1 || Iki[1].IndexOf(".") == -1) return false;
         return true;
     }
@@ -66,7 +65,7 @@ class Genel
         string Cikan = "";
 
         for (int i = 0; i < Gelen.Length; i++) {
-            char Deger = Convert.ToChar(Gelen.Substring(i, 1));
+            char Deger = Gelen[i];
 
             // Eğer sayı ise direk al
             if ("-1234567890".IndexOf(Deger) > -1) Cikan += Deger.ToString();

@@ -5,8 +5,6 @@ using System.IO.Compression;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using System.Management;
-using System.IO;
-using System.IO;
 
 class Kurma
 {
@@ -79,10 +77,10 @@ class Kurma
                 Deger.UzunAd = "Enflasyon Düzeltme Sihirbazı";
                 break;
         }
-        Deger.Klasör = "" + Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Atc\" + Deger.Uygulama + @"\";
+        Deger.Klasör = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Atc\" + Deger.Uygulama + @"\";
         Deger.ExeDosya = Deger.Klasör + Deger.Uygulama + ".Exe";
         Deger.AyarDosya = Deger.Klasör + Deger.Uygulama + ".Ini";
-        Deger.YerelDosya = Deger.Klasör + @"Indirilen\"+"Paket.zip";
+        Deger.YerelDosya = Deger.Klasör + @"Indirilen\Paket.zip";
         Deger.UzakDosya = Web_Adres.UrlKök + Deger.Uygulama + "/" + Deger.Uygulama + ".zip";
 
         return Deger;
@@ -95,20 +93,17 @@ class Kurma
     private static void KisayollariÜret(string Hedef, string Tanim, bool Masaüstü = false, bool Programlar = false, bool Başlangiç = false) {
         // Başlat menüsü
         if (Programlar) {
-            string Yol = "";
-            Yol = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
+            string Yol = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
             KisayolOluştur(Hedef, Yol + @"\" + Tanim + ".lnk", Tanim);
         }
         // Masaüstü
         if (Masaüstü) {
-            string Yol = "";
-            Yol = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            string Yol = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             KisayolOluştur(Hedef, Yol + @"\" + Tanim + ".lnk", Tanim);
         }
         // Başlangıç
         if (Başlangiç) {
-            string Yol = "";
-            Yol = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
+            string Yol = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
             KisayolOluştur(Hedef, Yol + @"\" + Tanim + ".lnk", Tanim);
         }
     }
@@ -156,8 +151,7 @@ class Kurma
     }
     public static string MacAdresÖğren() {
         var Mac = NetworkInterface.GetAllNetworkInterfaces();
-        System.Net.NetworkInformation.NetworkInterface[] Deger = Mac;
-        return Deger[0].GetPhysicalAddress().ToString();
+        return Mac[0].GetPhysicalAddress().ToString();
     }
     public static string CihazTanim() {
         string Disk = DiskBilgiÖğren("C:", "VolumeSerialNumber");
