@@ -48,9 +48,7 @@ public class FrmKur : System.Windows.Forms.Form
     private void ProgramListe()
     {
         CList.Items.Clear();
-        #region 3.5
         CList.Items.Add(DosyaBilgileri("MiCorTa"));
-        #endregion
         for (int I = 0; I < CList.Items.Count; I++)
         {
             CList.SetItemChecked(I, true);
@@ -260,26 +258,22 @@ public class FrmKur : System.Windows.Forms.Form
     {
         string hKisayol;
 
-        #region 3.5
         if (Programlar)
         {
             hKisayol = Environment.GetFolderPath(System.Environment.SpecialFolder.Programs);
             KisayolOluştur(Hedef, hKisayol + "\\" + Tanim + ".lnk", Tanim);
         }
-        #endregion
 
         if (Masaüstü)
         {
             hKisayol = Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
             KisayolOluştur(Hedef, hKisayol + "\\" + Tanim + ".lnk", Tanim);
         }
-        #region 3.5
         if (Başlangiç)
         {
             hKisayol = Environment.GetFolderPath(System.Environment.SpecialFolder.Startup);
             KisayolOluştur(Hedef, hKisayol + "\\" + Tanim + ".lnk", Tanim);
         }
-        #endregion
     }
 
     private void KisayolOluştur(string ExeProg, string KisayolAd, string Açiklama)
